@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class es : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+
+  // 何かのオブジェクトに衝突したら
+  void OnTriggerEnter(Collider earth) {
+    // Only colliders tagged "front" set the interference flag.
+    if (earth.tag == "front") {
+      Goal.kansyo = true;
+    }
+  }
+}

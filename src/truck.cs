@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class truck : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+  // 何かのオブジェクトに衝突したら
+  void OnTriggerEnter(Collider ball) {
+    // Only "front"-tagged colliders set Goal.kansyo, the same flag es sets.
+    if (ball.tag == "front") {
+      Goal.kansyo = true;
+    }
+  }
+}
