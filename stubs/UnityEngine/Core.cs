@@ -24,8 +24,8 @@ namespace UnityEngine {
 		// Takes the object and its children out of the scene.
 		public static void Destroy (Object obj) {
 			if (obj is GameObject gameObject) {
-				foreach (var g in Engine.scene.FindAll (g => g.transform.IsUnder (gameObject.transform))) {
-					g.inScene = false;
+				foreach (var gone in Engine.scene.FindAll (g => g.transform.IsUnder (gameObject.transform))) {
+					gone.inScene = false;
 				}
 				Engine.scene.RemoveAll (g => !g.inScene);
 			}
