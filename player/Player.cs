@@ -145,7 +145,7 @@ public static class Player {
 			screen.AppendLine (FormattableString.Invariant ($"joint {joint}: {2 * Math.Atan2 (rotation.y, rotation.w) * 180 / Math.PI:F1} degrees (localRotation.y {rotation.y:F3})"));
 		}
 		int Count (Func<GameObject, bool> which) => Engine.Objects.Count (which);
-		screen.AppendLine ($"balls: gameball {Count (g => g.tag == "gameball")}, gold {Count (g => g.tag == "gold")}; cover {Count (g => g.name == "cover")}");
+		screen.AppendLine ($"balls: gameball {Count (g => g.tag == "gameball")}, gold {Count (g => g.tag == "gold")}; cover {Count (g => g.name.StartsWith ("cover"))}");
 		return screen.ToString ();
 	}
 

@@ -61,8 +61,8 @@ public class Control : MonoBehaviour {
 			if (a % 20 == 0) {
 				transform.rotation = Quaternion.Euler (0, 0, 0);
 				transform.position = new Vector3(monox, monoy, monoz);
-				// Renaming the loaded prefab asset renames the asset itself; instances copy that
-				// name.
+				// Renaming the loaded prefab asset renames the asset itself; instances take that
+				// name with "(Clone)" after it.
 				GameObject goldenball = (GameObject)Resources.Load ("mono/goldenball");
 				goldenball.name = ("gball");
 				Instantiate (goldenball, this.transform.position, this.transform.rotation);

@@ -28,59 +28,59 @@ public class LeverGra : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Every frame reloads textures, runs Find and creates new sprites for the current layout, with
-	/// no caching.
+	/// Every frame reloads textures and runs Find for the current layout; a new sprite is made only
+	/// when an image's picture changes.
 	/// </summary>
 	void Update () {
 		//Panel右側の配置を調整する
 		if (Control.right_setting == -1) {
 			Texture2D texture4 = (Texture2D)Resources.Load ("hai/bmout");//ロード
 			Image image4 = GameObject.Find("Setting_menu/Panel/RightUp").GetComponent<Image>(); // オブジェクト取得
-			image4.sprite = Sprite.Create (texture4, new Rect (0, 0, texture4.width, texture4.height), Vector2.zero); // Image設定
+			if (image4.sprite == null || image4.sprite.texture != texture4) { image4.sprite = Sprite.Create (texture4, new Rect (0, 0, texture4.width, texture4.height), Vector2.zero); } // Image設定
 			Texture2D texture5 = (Texture2D)Resources.Load ("hai/bmin");//ロード
 			Image image5 = GameObject.Find("Setting_menu/Panel/RightDown").GetComponent<Image>(); // オブジェクト取得
-			image5.sprite = Sprite.Create (texture5, new Rect (0, 0, texture5.width, texture5.height), Vector2.zero); // Image設定
+			if (image5.sprite == null || image5.sprite.texture != texture5) { image5.sprite = Sprite.Create (texture5, new Rect (0, 0, texture5.width, texture5.height), Vector2.zero); } // Image設定
 		}else{
 			Texture2D texture5 = (Texture2D)Resources.Load ("hai/bmin");//ロード
 			Image image5 = GameObject.Find("Setting_menu/Panel/RightUp").GetComponent<Image>(); // オブジェクト取得
-			image5.sprite = Sprite.Create (texture5, new Rect (0, 0, texture5.width, texture5.height), Vector2.zero); // Image設定
+			if (image5.sprite == null || image5.sprite.texture != texture5) { image5.sprite = Sprite.Create (texture5, new Rect (0, 0, texture5.width, texture5.height), Vector2.zero); } // Image設定
 			Texture2D texture4 = (Texture2D)Resources.Load ("hai/bmout");//ロード
 			Image image4 = GameObject.Find("Setting_menu/Panel/RightDown").GetComponent<Image>(); // オブジェクト取得
-			image4.sprite = Sprite.Create (texture4, new Rect (0, 0, texture4.width, texture4.height), Vector2.zero); // Image設定
+			if (image4.sprite == null || image4.sprite.texture != texture4) { image4.sprite = Sprite.Create (texture4, new Rect (0, 0, texture4.width, texture4.height), Vector2.zero); } // Image設定
 		}
 	
 		//Panel左側の配置を調整する
 		if (Control.left_setting == 1) {
 			Texture2D texture6 = (Texture2D)Resources.Load ("hai/swr");//ロード
 			Image image6 = GameObject.Find("Setting_menu/Panel/LeftUp").GetComponent<Image>(); // オブジェクト取得
-			image6.sprite = Sprite.Create (texture6, new Rect (0, 0, texture6.width, texture6.height), Vector2.zero); // Image設定
+			if (image6.sprite == null || image6.sprite.texture != texture6) { image6.sprite = Sprite.Create (texture6, new Rect (0, 0, texture6.width, texture6.height), Vector2.zero); } // Image設定
 			Texture2D texture7 = (Texture2D)Resources.Load ("hai/swl");//ロード
 			Image image7 = GameObject.Find("Setting_menu/Panel/LeftDown").GetComponent<Image>(); // オブジェクト取得
-			image7.sprite = Sprite.Create (texture7, new Rect (0, 0, texture7.width, texture7.height), Vector2.zero); // Image設定
+			if (image7.sprite == null || image7.sprite.texture != texture7) { image7.sprite = Sprite.Create (texture7, new Rect (0, 0, texture7.width, texture7.height), Vector2.zero); } // Image設定
 		}else{
 			Texture2D texture7 = (Texture2D)Resources.Load ("hai/swl");//ロード
 			Image image7 = GameObject.Find("Setting_menu/Panel/LeftL").GetComponent<Image>(); // オブジェクト取得
-			image7.sprite = Sprite.Create (texture7, new Rect (0, 0, texture7.width, texture7.height), Vector2.zero); // Image設定
+			if (image7.sprite == null || image7.sprite.texture != texture7) { image7.sprite = Sprite.Create (texture7, new Rect (0, 0, texture7.width, texture7.height), Vector2.zero); } // Image設定
 			Texture2D texture6 = (Texture2D)Resources.Load ("hai/swr");//ロード
 			Image image6 = GameObject.Find("Setting_menu/Panel/LeftR").GetComponent<Image>(); // オブジェクト取得
-			image6.sprite = Sprite.Create (texture6, new Rect (0, 0, texture6.width, texture6.height), Vector2.zero); // Image設定
+			if (image6.sprite == null || image6.sprite.texture != texture6) { image6.sprite = Sprite.Create (texture6, new Rect (0, 0, texture6.width, texture6.height), Vector2.zero); } // Image設定
 		}
 
 		//Panel左側の配置を調整する
 		if (Control.left_setting == -1) {
 			Texture2D texture8 = (Texture2D)Resources.Load ("hai/armout");//ロード
 			Image image8 = GameObject.Find("Setting_menu/Panel/LeftUp").GetComponent<Image>(); // オブジェクト取得
-			image8.sprite = Sprite.Create (texture8, new Rect (0, 0, texture8.width, texture8.height), Vector2.zero); // Image設定
+			if (image8.sprite == null || image8.sprite.texture != texture8) { image8.sprite = Sprite.Create (texture8, new Rect (0, 0, texture8.width, texture8.height), Vector2.zero); } // Image設定
 			Texture2D texture9 = (Texture2D)Resources.Load ("hai/armin");//ロード
 			Image image9 = GameObject.Find("Setting_menu/Panel/LeftDown").GetComponent<Image>(); // オブジェクト取得
-			image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); // Image設定
+			if (image9.sprite == null || image9.sprite.texture != texture9) { image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); } // Image設定
 		}else{
 			Texture2D texture9 = (Texture2D)Resources.Load ("hai/armout");//ロード
 			Image image9 = GameObject.Find("Setting_menu/Panel/LeftL").GetComponent<Image>(); // オブジェクト取得
-			image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); // Image設定
+			if (image9.sprite == null || image9.sprite.texture != texture9) { image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); } // Image設定
 			Texture2D texture8 = (Texture2D)Resources.Load ("hai/armin");//ロード
 			Image image8 = GameObject.Find("Setting_menu/Panel/LeftR").GetComponent<Image>(); // オブジェクト取得
-			image8.sprite = Sprite.Create (texture8, new Rect (0, 0, texture8.width, texture8.height), Vector2.zero); // Image設定
+			if (image8.sprite == null || image8.sprite.texture != texture8) { image8.sprite = Sprite.Create (texture8, new Rect (0, 0, texture8.width, texture8.height), Vector2.zero); } // Image設定
 		}
 
 	}

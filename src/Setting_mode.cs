@@ -63,8 +63,8 @@ public class Setting_mode : MonoBehaviour {
 			Instantiate (ballPrefab, this.transform.position, this.transform.rotation);
 
 		}
-		// Find returns the first object named "cover", so only one instance is destroyed.
-		cover2 = GameObject.Find("cover");
+		// Instantiate names the copy "cover(Clone)"; Find returns the first object of that name.
+		cover2 = GameObject.Find("cover(Clone)");
 		Destroy (cover2);
 
 

@@ -20,7 +20,7 @@ public class dora_image : MonoBehaviour {
     if (GameTimer.time <= 0) {
       Texture2D texture = Resources.Load("hai/timeup") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
     }
 
     // Checks run from the highest threshold down, so only the first match applies: above 63 shows
@@ -28,29 +28,29 @@ public class dora_image : MonoBehaviour {
     if (GameTimer.time > 63f && GameTimer.timer_flug == true) {
       Texture2D texture = Resources.Load("hai/count3") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
  
     } else if (GameTimer.time > 62f && GameTimer.timer_flug == true) {
       Texture2D texture = Resources.Load("hai/count2") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
     } else if (GameTimer.time > 61f && GameTimer.timer_flug == true) {
       Texture2D texture = Resources.Load("hai/count1") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
     } else if (GameTimer.time > 60f && GameTimer.timer_flug == true) {
       Texture2D texture = Resources.Load("hai/count0") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
     } else if (GameTimer.time > 59f && GameTimer.timer_flug == true) {
       // Between 59 and 60 the clr picture is shown; below 59 nothing is reassigned and that
       // picture stays until time-up.
       Texture2D texture = Resources.Load("hai/clr") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
-      image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero);
+      if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
     }
 	}
 }

@@ -120,6 +120,8 @@ public class kami_AI_setting : MonoBehaviour {
     Control.color_set = 0;
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_0");
     kami_AI.GetComponent<Image>().color = new Color(0.5f, 0.5f, 1f, 1f);
+    kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_3");
+    kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_2");
     kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_4");
@@ -165,6 +167,8 @@ public class kami_AI_setting : MonoBehaviour {
   public void on_kami_AI_2(){
     Control.color_set = 2;
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_0");
+    kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
+    kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_3");
     kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_2");
     kami_AI.GetComponent<Image>().color = new Color(0.5f, 0.5f, 1f, 1f);
@@ -213,6 +217,8 @@ public class kami_AI_setting : MonoBehaviour {
   public void on_kami_AI_4(){
     Control.color_set = 4;
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_0");
+    kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
+    kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_3");
     kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);
     kami_AI = GameObject.Find("Setting_menu/Panel/kami_AI_2");
     kami_AI.GetComponent<Image>().color = new Color(1f, 1f, 1f, 1f);

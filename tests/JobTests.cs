@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // One test a job of the game, driven through the player's commands.
@@ -43,6 +44,11 @@ public class JobTests : GameTest {
 			Do ($"frames {frames}");
 			Shows ($"image Canvas/Image: {White} {picture}", $"text Canvas/Time: {time}", "canvas Result: hidden");
 		}
+		// The same picture is not made again each frame.
+		var image = GameObject.Find ("Canvas/Image").GetComponent<Image> ();
+		var sprite = image.sprite;
+		Do ("frames 1");
+		Assert.Same (sprite, image.sprite);
 		Do ("frames 60");
 		Shows ("canvas Result: shown");
 		Assert.Equal ((false, 64f), (GameTimer.timer_flug, GameTimer.time));
@@ -139,6 +145,10 @@ public class JobTests : GameTest {
 		Shows ($"image Setting_menu/Panel/toi_AI_0: {Selected} no picture", $"image Setting_menu/Panel/shimo_AI_0: {Selected} no picture",
 			$"image Setting_menu/Panel/RightUp: {White} bmout", $"image Setting_menu/Panel/RightDown: {White} bmin",
 			$"image Setting_menu/Panel/LeftL: {White} swl", $"image Setting_menu/Panel/LeftUp: {White} armout");
+		var rightUp = GameObject.Find ("Setting_menu/Panel/RightUp").GetComponent<Image> ();
+		var sprite = rightUp.sprite;
+		Do ("frames 1");
+		Assert.Same (sprite, rightUp.sprite);
 
 		Do ("click AO_setting.onStartButton", "frames 300", "axis Left_Horizontal 1", "axis Vertical -1");
 		Assert.Equal ((0.83, -0.83, 0, 0, 2), Moves ("frames 1"));

@@ -9,10 +9,11 @@ namespace UnityEngine {
 	public class Object {
 		public string name;
 
-		// A copy of a prefab placed into the scene, with the same name, tag and components.
+		// A copy of a prefab placed into the scene, with the same tag and components; as in Unity, its
+		// name is the prefab's with "(Clone)" after it.
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
 			var source = (GameObject)original;
-			var copy = new GameObject (source.name) { tag = source.tag };
+			var copy = new GameObject (source.name + "(Clone)") { tag = source.tag };
 			foreach (var component in source.components.Where (c => !(c is Transform))) {
 				copy.Add (component.Copy ());
 			}
