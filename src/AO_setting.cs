@@ -42,7 +42,7 @@ public class AO_setting : MonoBehaviour {
 			Destroy (cover1);
 			Setting_menu.start_button = true;
 			// Starting the timer here is the only point in this file where a round begins.
-			GameTimer.timer_flug = true;
+			GameTimer.timer_flag = true;
 		}
 	}
 		

@@ -8,7 +8,7 @@ public class GameTimer : MonoBehaviour {
 	/// 64 when the round ends.
 	/// </summary>
 	public static float time = 64f;
-	public static bool timer_flug=false;
+	public static bool timer_flag=false;
 
 	//ゲーム開始時刻に起動
 	void Start () {
@@ -17,7 +17,7 @@ public class GameTimer : MonoBehaviour {
 
 	//タイマーのカウントダウンの更新を記述
 	void Update () {
-		if (timer_flug == true) {
+		if (timer_flag == true) {
 			time -= Time.deltaTime;
 			// Below zero "Time:0" is shown until time reaches -1, then the round ends.
 			if (time < 0) {
@@ -32,11 +32,11 @@ public class GameTimer : MonoBehaviour {
 		}
 		//カウントが0になったらリザルト画面表示のフラグを立てる
 		if (time <= -1) {
-			// This runs even when timer_flug is false, but time can only fall while the timer is
+			// This runs even when timer_flag is false, but time can only fall while the timer is
 			// running.
-			dora_image.timeup_flug = true;
+			dora_image.timeup_flag = true;
 			time = 64;
-			timer_flug = false;
+			timer_flag = false;
 		}
 
 

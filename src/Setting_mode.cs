@@ -20,10 +20,10 @@ public class Setting_mode : MonoBehaviour {
 
 	public void onTapButton()
 	{
-		// Changing settings resets the score and clears timeup_flug so the result screen does not
+		// Changing settings resets the score and clears timeup_flag so the result screen does not
 		// reopen.
 		dora_count.totalpoint = 0;
-		dora_image.timeup_flug = false;
+		dora_image.timeup_flag = false;
 		// Only after a game has started does this request the scene reload in Setting_menu.
 		if (Setting_menu.start_button == true) {
 			Setting_menu.setting_button = true;
@@ -43,8 +43,8 @@ public class Setting_mode : MonoBehaviour {
 
 		gameObject.GetComponent<Canvas>().enabled=false;
 		dora_count.totalpoint = 0;
-		dora_image.timeup_flug = false;
-		GameTimer.timer_flug = true;
+		dora_image.timeup_flag = false;
+		GameTimer.timer_flag = true;
 
 		b = 0;
 		// A retry adds 777 plain balls and no gold ones, on top of any balls still left in the
@@ -75,11 +75,11 @@ public class Setting_mode : MonoBehaviour {
 	}
 
 	void Update () {
-		// timeup_flug is consumed here; if GameTimer sets it again later, the result canvas
+		// timeup_flag is consumed here; if GameTimer sets it again later, the result canvas
 		// reappears.
-		if (dora_image.timeup_flug == true) {
+		if (dora_image.timeup_flag == true) {
 			gameObject.GetComponent<Canvas> ().enabled = true;
-			dora_image.timeup_flug = false;
+			dora_image.timeup_flag = false;
 
 		}
 		if (resultdel == true) {

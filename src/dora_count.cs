@@ -7,7 +7,7 @@ public class dora_count : MonoBehaviour {
 	public static int dora_nokori = 4;
 	public static int bestpoint=0;
 	public int save_best;
-	public static bool best_flug = false;
+	public static bool best_flag = false;
 
 	//保存することが出来る記憶媒体(ローカル記憶装置)
 	//ストレージの記憶したデータから、ベストスコアを取ってくる

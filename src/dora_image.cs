@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class dora_image : MonoBehaviour {
 
   public int dorahyou_num;
-  public static bool timeup_flug = false;
+  public static bool timeup_flag = false;
 	// Use this for initialization
 	void Start () {
 		
@@ -25,27 +25,27 @@ public class dora_image : MonoBehaviour {
 
     // Checks run from the highest threshold down, so only the first match applies: above 63 shows
     // count3, (62,63] count2, (61,62] count1, (60,61] count0.
-    if (GameTimer.time > 63f && GameTimer.timer_flug == true) {
+    if (GameTimer.time > 63f && GameTimer.timer_flag == true) {
       Texture2D texture = Resources.Load("hai/count3") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
       if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
  
-    } else if (GameTimer.time > 62f && GameTimer.timer_flug == true) {
+    } else if (GameTimer.time > 62f && GameTimer.timer_flag == true) {
       Texture2D texture = Resources.Load("hai/count2") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
       if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
-    } else if (GameTimer.time > 61f && GameTimer.timer_flug == true) {
+    } else if (GameTimer.time > 61f && GameTimer.timer_flag == true) {
       Texture2D texture = Resources.Load("hai/count1") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
       if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
-    } else if (GameTimer.time > 60f && GameTimer.timer_flug == true) {
+    } else if (GameTimer.time > 60f && GameTimer.timer_flag == true) {
       Texture2D texture = Resources.Load("hai/count0") as Texture2D;
       Image image = GameObject.Find("Canvas/Image").GetComponent<Image>();
       if (image.sprite == null || image.sprite.texture != texture) { image.sprite = Sprite.Create (texture, new Rect (0, 0, texture.width, texture.height), Vector2.zero); }
 
-    } else if (GameTimer.time > 59f && GameTimer.timer_flug == true) {
+    } else if (GameTimer.time > 59f && GameTimer.timer_flag == true) {
       // Between 59 and 60 the clr picture is shown; below 59 nothing is reassigned and that
       // picture stays until time-up.
       Texture2D texture = Resources.Load("hai/clr") as Texture2D;

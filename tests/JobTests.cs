@@ -28,11 +28,11 @@ public class JobTests : GameTest {
 	public void StartRemovesTheCoverHidesTheMenuAndStartsTheTimerOnceTheSplashIsOver () {
 		Do ("click AO_setting.onStartButton", "frames 1");
 		Shows ("canvas Setting_menu: shown", "balls: gameball 285, gold 15; cover 1");
-		Assert.False (GameTimer.timer_flug);
+		Assert.False (GameTimer.timer_flag);
 
 		Do ("click AO_setting.onStartButton", "frames 1");
 		Shows ("canvas Setting_menu: hidden", "balls: gameball 285, gold 15; cover 0");
-		Assert.True (GameTimer.timer_flug);
+		Assert.True (GameTimer.timer_flag);
 	}
 
 	[Fact]
@@ -51,7 +51,7 @@ public class JobTests : GameTest {
 		Assert.Same (sprite, image.sprite);
 		Do ("frames 60");
 		Shows ("canvas Result: shown");
-		Assert.Equal ((false, 64f), (GameTimer.timer_flug, GameTimer.time));
+		Assert.Equal ((false, 64f), (GameTimer.timer_flag, GameTimer.time));
 	}
 
 	[Fact]
@@ -105,7 +105,7 @@ public class JobTests : GameTest {
 
 		Do ("click Setting_mode.onRetryButton");
 		Shows ("canvas Result: hidden", "balls: gameball 1061, gold 15; cover 0");
-		Assert.Equal ((0, true, 64f), (dora_count.totalpoint, GameTimer.timer_flug, GameTimer.time));
+		Assert.Equal ((0, true, 64f), (dora_count.totalpoint, GameTimer.timer_flag, GameTimer.time));
 	}
 
 	[Fact]
