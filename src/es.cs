@@ -13,9 +13,9 @@ public class es : MonoBehaviour {
 
 
   // 何かのオブジェクトに衝突したら
-  void OnTriggerEnter(Collider earth) {
+  void OnTriggerEnter(Collider other) {
     // Only colliders tagged "front" set the interference flag.
-    if (earth.tag == "front") {
+    if (other.tag == "front") {
       Goal.kansyo = true;
     }
   }

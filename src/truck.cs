@@ -12,9 +12,9 @@ public class truck : MonoBehaviour {
 	}
 
   // 何かのオブジェクトに衝突したら
-  void OnTriggerEnter(Collider ball) {
+  void OnTriggerEnter(Collider other) {
     // Only "front"-tagged colliders set Goal.kansyo, the same flag es sets.
-    if (ball.tag == "front") {
+    if (other.tag == "front") {
       Goal.kansyo = true;
     }
   }
