@@ -75,12 +75,12 @@ public class LeverGra : MonoBehaviour {
 			Image image9 = GameObject.Find("Setting_menu/Panel/LeftDown").GetComponent<Image>(); // オブジェクト取得
 			if (image9.sprite == null || image9.sprite.texture != texture9) { image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); } // Image設定
 		}else{
-			Texture2D texture9 = (Texture2D)Resources.Load ("hai/armout");//ロード
-			Image image9 = GameObject.Find("Setting_menu/Panel/LeftL").GetComponent<Image>(); // オブジェクト取得
-			if (image9.sprite == null || image9.sprite.texture != texture9) { image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); } // Image設定
-			Texture2D texture8 = (Texture2D)Resources.Load ("hai/armin");//ロード
-			Image image8 = GameObject.Find("Setting_menu/Panel/LeftR").GetComponent<Image>(); // オブジェクト取得
+			Texture2D texture8 = (Texture2D)Resources.Load ("hai/armout");//ロード
+			Image image8 = GameObject.Find("Setting_menu/Panel/LeftL").GetComponent<Image>(); // オブジェクト取得
 			if (image8.sprite == null || image8.sprite.texture != texture8) { image8.sprite = Sprite.Create (texture8, new Rect (0, 0, texture8.width, texture8.height), Vector2.zero); } // Image設定
+			Texture2D texture9 = (Texture2D)Resources.Load ("hai/armin");//ロード
+			Image image9 = GameObject.Find("Setting_menu/Panel/LeftR").GetComponent<Image>(); // オブジェクト取得
+			if (image9.sprite == null || image9.sprite.texture != texture9) { image9.sprite = Sprite.Create (texture9, new Rect (0, 0, texture9.width, texture9.height), Vector2.zero); } // Image設定
 		}
 
 	}
